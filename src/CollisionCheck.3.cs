@@ -5,8 +5,6 @@ using System.Linq;
 using System;
 
 public partial class CollisionCheck : MonoBehaviour {
-    private _FaceExpressions _faceExpressions;
-    public Sprite circle;    
     void OnTriggerStay2D(Collider2D collisionObject)
     {
         print("GameObject:" + gameObject.name + "CollidingObject:" + collisionObject.name);
@@ -263,8 +261,7 @@ public partial class CollisionCheck : MonoBehaviour {
         obj.transform.GetChild(0).GetComponent<UnityEngine.UI.Image>().enabled = true;
         obj.transform.GetChild(0).gameObject.GetComponent<TweenPosition>().enabled = true;
         yield return new WaitForSeconds(2f);
-        // _faceExpressions is not assigned anywhere in the code shown, so it must be set before
-        // this point runs.
+        // _faceExpressions is found in Start (CollisionCheck.cs); the scene must hold one.
         _faceExpressions.SmileExpression(1f);
         obj.transform.GetChild(0).GetComponent<UnityEngine.UI.Image>().enabled = false;
         StartCoroutine("MoveBack", obj.gameObject);

@@ -3,8 +3,6 @@ using System.Collections;
 
 public partial class CollisionCheck : MonoBehaviour {
 
-    private SoundEffectPlay MSState;
-
     IEnumerator BlackBgAnim() {
 
         //Black Background Animation that disappears after 3 seconds
@@ -26,7 +24,7 @@ public partial class CollisionCheck : MonoBehaviour {
         obj.tag = "Untagged";
         obj.GetComponent<UnityEngine.UI.Image>().color = new Color32(255, 255, 255, 255);
         GameObject.Find("SparkParticles").GetComponent<ParticleSystem>().Play();
-        // MSState is never assigned in this class, so it must be set elsewhere before this runs.
+        // MSState is assigned in Start (CollisionCheck.cs).
         MSState.audioClipSound(3, 0f);
     }
 

@@ -181,4 +181,10 @@ public class SelectionScript : MonoBehaviour {
 		Application.LoadLevel(scene);
 		Debug.Log ("Reached Back");
 	}
+
+	// Sent by PopupScript after a level is unlocked with coins: back to the scene selection.
+	void LoadSceneSelection()
+	{
+		Application.LoadLevel("SelectionScreenNew");
+	}
 }

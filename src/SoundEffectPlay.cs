@@ -53,7 +53,7 @@ public class SoundEffectPlay : MonoBehaviour
 
     //sound effects
 
-    public void audioClipSound(int no,float delay)
+    public void audioClipSound(int no,float delay = 0f)
     {
         // Numbers 0 to 23 match the clip fields in declaration order; any other number plays
         // nothing.

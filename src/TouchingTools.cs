@@ -472,9 +472,9 @@ public class TouchingTools : MonoBehaviour
 		} 
 		else if (image.name == "movingCluchKidney1" || image.name == "movingCluchKidney2") 
 		{
-			// Both clutch copies restore the knife-zoom tray icon, not a clutch icon.
+			// Both clutch copies restore the clutch tray icon, which BeginDrag hid.
 			image.GetComponent<UnityEngine.UI.Image>().enabled = false;
-			trayKnifeZoomKidney.GetComponent<UnityEngine.UI.Image>().enabled = true;
+			trayCluchKidney.GetComponent<UnityEngine.UI.Image>().enabled = true;
 		} 
 		else if (image.name == "movingStepleZoom") 
 		{

@@ -14,6 +14,8 @@ public class BackgtoundMusicManager : MonoBehaviour {
 		    {
 			StopMusic ();
 		    }
+		// The music object is shared by the later scenes, which find it by name.
+		DontDestroyOnLoad(gameObject);
 		// Runs after the music choice, whatever the setting.
 		Application.LoadLevel("SplashScreenNew");		
 	}

@@ -18,6 +18,7 @@ public class BootTests : Scene
         Run(1f);
         Assert.True(music.isPlaying);
         Assert.Equal("SplashScreenNew", Application.loadedLevelName);
+        Assert.Same(music.gameObject, GameObject.Find("BackgroundMusic"));
     }
 
     [Fact]

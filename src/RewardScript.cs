@@ -199,15 +199,15 @@ public class RewardScript : MonoBehaviour {
 			GameObject.Find ("goodJobParticle2").GetComponent<ParticleEmitter>().emit = true;
 
 			// The scene name picks which mini-game flag is set; any other scene sets none.
-			if (Application.loadedLevelName == "GamePlay1Knee") {
+			if (Application.loadedLevelName == "GamePlay1") {
 				MyUtils.SetBool (MyConstants.MINI_GAME_1, true);
-			} else if (Application.loadedLevelName == "GamePlay2Heart") {
+			} else if (Application.loadedLevelName == "GamePlay2") {
 				MyUtils.SetBool (MyConstants.MINI_GAME_2, true);
-			} else if (Application.loadedLevelName == "GamePlay3Kidney") {
+			} else if (Application.loadedLevelName == "GamePlay3") {
 				MyUtils.SetBool (MyConstants.MINI_GAME_3, true);
-			} else if (Application.loadedLevelName == "GamePlay4Elbow") {
+			} else if (Application.loadedLevelName == "GamePlay4") {
 				MyUtils.SetBool (MyConstants.MINI_GAME_4, true);
-			} else if (Application.loadedLevelName == "GamePlay5Brain") {
+			} else if (Application.loadedLevelName == "GamePlay5") {
 				MyUtils.SetBool (MyConstants.MINI_GAME_5, true);
 			} 
 			_adsController.SHOW_UNITY();

@@ -115,7 +115,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void HeartInjectionDropLocksItsTrayAndTheTapBringsInThePyodine()
     {
-        Host(2, "GamePlay2Heart");
+        Host(2, "GamePlay2");
         GameObject tray = tools.trayInjection;
         GameObject injection = tools.movingInjectionHeart = Make("movingInjection", movingObjects, typeof(BoxCollider2D));
         injection.SetActive(false);
@@ -156,7 +156,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void HeartFifthStitchBringsInTheTubeWhoseDropEndsTheLevel()
     {
-        Host(2, "GamePlay2Heart");
+        Host(2, "GamePlay2");
         GoodJobPopup();
         GameObject staple = Stapler("traySteple");
         Make("injectionCollider");
@@ -189,7 +189,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void MarkerAndKnifeStrokesFillOnlyWhileThePointerMovesDown()
     {
-        Host(2, "GamePlay2Heart");
+        Host(2, "GamePlay2");
         tools.trayMarker = Tray("trayMarker");
         GameObject knifeTray = tools.trayKnife = Tray("trayKnife");
         Img("CircleHint", null, typeof(TweenRotation));
@@ -222,7 +222,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void KidneyPyodineStepStainsTheSkinAndBringsInTheCotton()
     {
-        Host(3, "GamePlay3Kidney");
+        Host(3, "GamePlay3");
         GameObject tray = tools.trayPyodineKidney;
         GameObject bottle = Img("movingPyodine", movingObjects, typeof(BoxCollider2D));
         bottle.GetComponent<Image>().enabled = false;
@@ -262,7 +262,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void KidneyClutchReleasedOffTargetShowsItsTrayAgain()
     {
-        Host(3, "GamePlay3Kidney");
+        Host(3, "GamePlay3");
         tools.trayKnifeZoomKidney = Img("trayKnifeZoom");
         GameObject knife = Img("movingKnifeZoom");
         Image cut = Img("knifeZoomCut").GetComponent<Image>();
@@ -311,7 +311,7 @@ public class HeartKidneyLevelTests : Scene
     [Fact]
     public void KidneyFifthMainStitchEndsTheLevel()
     {
-        Host(3, "GamePlay3Kidney");
+        Host(3, "GamePlay3");
         GoodJobPopup();
         GameObject staple = Stapler("trayStaple");
         Run(0.1f);

@@ -89,7 +89,7 @@ public class KneeElbowLevelTests : Scene
     [Fact]
     public void KneeUnlocksTheBottleThenBottleAndCottonStepsAndTheFifteenthStapleEndsIt()
     {
-        Build(1, "GamePlay1Knee", 15);
+        Build(1, "GamePlay1", 15);
         Run(1.9f);
         tools.BeginDrag(Rect("BottleTray"));
         Assert.False(Img("movingBottle").enabled);
@@ -147,7 +147,7 @@ public class KneeElbowLevelTests : Scene
     [Fact]
     public void ElbowBottleStepKeepsTheBottleColliderAndOnlyTheTwelfthStapleEndsIt()
     {
-        Build(4, "GamePlay4Elbow", 11, 12);
+        Build(4, "GamePlay4", 11, 12);
         Run(2.1f);
         Carry("BottleTray", "BottleColl", "movingBottle");
         Assert.Equal("NotMove", Find("BottleTray").tag);
@@ -173,7 +173,7 @@ public class KneeElbowLevelTests : Scene
     [Fact]
     public void MissedDropSendsTheToolBackAndShowsItsTrayWhileASecondTrayWaits()
     {
-        Build(1, "GamePlay1Knee");
+        Build(1, "GamePlay1");
         Run(2.1f);
         Find("CottonTray").tag = "Untagged";
         tools.BeginDrag(Rect("BottleTray"));

@@ -9,9 +9,7 @@ namespace UnityEngine.Advertisements
         public static bool adReady;
         /// <summary>STAND-IN ONLY: how many ads were shown.</summary>
         public static int shownCount;
-        public static string gameId { get; private set; }
-
-        public static void Initialize(string gameId, bool testMode) { Advertisement.gameId = gameId; }
+        public static void Initialize(string gameId, bool testMode) { System.Console.WriteLine("Unity Ads: initialised"); }
 
         public static bool IsReady() { return adReady; }
 

@@ -120,6 +120,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool keepOnLoad;
         public string tag = "Untagged";
+        /// <summary>Read by a host or test: the engine's active state.</summary>
         public bool activeSelf { get; internal set; } = true;
         public Transform transform { get; }
 

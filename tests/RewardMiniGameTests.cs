@@ -66,7 +66,7 @@ public class RewardTests : MiniGameScene
     public void GoodJobScalesInPlaysSuccessUnlocksTheMiniGameShowsAnAdAndStars()
     {
         StaticVariables.starCount = 3;
-        Build("GamePlay1");
+        Build("GamePlay2");
         Advertisement.adReady = true;
         GameObject.Find("ControllerObject").SendMessage("ScenePopup", goodJob);
         Run(0.45f);
@@ -78,7 +78,7 @@ public class RewardTests : MiniGameScene
         Assert.Equal(1f, goodJob.transform.localScale.x, 3);
         AudioSource sound = GameObject.Find("SoundEffects").GetComponent<AudioSource>();
         Assert.Equal("levelSuccess", Assert.Single(sound.playedOneShots).name);
-        Assert.True(Saved(MyConstants.MINI_GAME_1));
+        Assert.True(Saved(MyConstants.MINI_GAME_2));
         Assert.True(Emitting("goodJobParticle1") && Emitting("goodJobParticle2"));
         Assert.Equal(1, Advertisement.shownCount);
         Run(0.5f);
@@ -108,16 +108,16 @@ public class RewardTests : MiniGameScene
     }
 
     [Fact]
-    public void TwoStarsShowTwoAndNoReadyAdFallsBackToChartboost()
+    public void OneStarShowsOneAndNoReadyAdFallsBackToChartboost()
     {
-        StaticVariables.starCount = 2;
+        StaticVariables.starCount = 1;
         Build("GamePlay3");
         reward.gameObject.SendMessage("ScenePopup", goodJob);
         Run(4f);
         Assert.True(Saved(MyConstants.MINI_GAME_3));
-        Assert.True(Shown(0) && Shown(1));
-        Assert.False(Shown(2));
-        Assert.False(Emitting("starParticle3"));
+        Assert.True(Shown(0));
+        Assert.False(Shown(1) || Shown(2));
+        Assert.False(Emitting("starParticle2") || Emitting("starParticle3"));
         Assert.Equal(0, Advertisement.shownCount);
         Assert.Equal(1, ChartboostSDK.Chartboost.cacheRequests);
     }
@@ -138,6 +138,24 @@ public class RewardTests : MiniGameScene
         Run(1f);
         Assert.True(Emitting("goodJobParticle1"));
         for (int i = 1; i <= 5; i++) Assert.False(Saved("MINI_GAME_" + i));
+    }
+
+    [Fact]
+    public void FinalPopupScalesInTheLevelCompletePopupOverTheBackground()
+    {
+        Build("GamePlay6");
+        GameObject complete = Make("LevelCompletePopup");
+        complete.transform.localScale = Vector3.zero;
+        Advertisement.adReady = true;
+        reward.FinalPopup();
+        Run(0.25f);
+        Assert.False(GameObject.Find("TransBg").GetComponent<Image>().enabled);
+        Assert.Equal(1, Advertisement.shownCount);
+        Run(0.1f);
+        Assert.True(GameObject.Find("TransBg").GetComponent<Image>().enabled);
+        Assert.Equal("levelSuccess", Assert.Single(GameObject.Find("SoundEffects").GetComponent<AudioSource>().playedOneShots).name);
+        Run(0.5f);
+        Assert.Equal(1f, complete.transform.localScale.x, 3);
     }
 }
 
@@ -417,12 +435,15 @@ public class MiniGame3Tests : MiniGameScene
     }
 
     [Fact]
-    public void ATapCountsOnceUntappedObjectsSinkAndAShortScoreLosesAndStopsSpawning()
+    public void ATapCountsOnceTheScoreStopsAtZeroUntappedObjectsSinkAndAShortScoreLoses()
     {
         Build(1, 30);
         M3_HiddenObjects hit = Tap("Mini3_Target");
         hit.ObjectPointerDown();
         Assert.Equal("10 /180", score.text);
+        Tap("Mini3_NotTarget");
+        Tap("Mini3_NotTarget");
+        Assert.Equal("0 /180", score.text);
         GameObject missed = NextSpawn("Mini3_NotTarget");
         Run(2.2f);
         Assert.True(missed == null);

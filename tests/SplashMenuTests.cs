@@ -214,4 +214,16 @@ public class DecorationTests : Scene
         Run(0.2f);
         Assert.True(blood == null);
     }
+
+    [Fact]
+    public void PowerUpsTurnByTheirSpeedEachSecondAndReversedOnesTurnBack()
+    {
+        PowerUp forward = Make("forward", typeof(PowerUp)).GetComponent<PowerUp>();
+        PowerUp back = Make("back", typeof(PowerUp)).GetComponent<PowerUp>();
+        back.reverse = true;
+        back.rotationSpeed = 20f;
+        Run(1f);
+        Assert.Equal(99f * Time.time, forward.transform.localRotation.eulerAngles.z, 2);
+        Assert.Equal(-20f * Time.time, back.transform.localRotation.eulerAngles.z, 2);
+    }
 }

@@ -55,7 +55,7 @@ namespace UnityEngine
     /// <summary>A rotation kept as its Euler angles (the scripts only build and assign them).</summary>
     public struct Quaternion
     {
-        internal Vector3 eulerAngles;
+        public Vector3 eulerAngles;
 
         public static Quaternion identity { get { return new Quaternion(); } }
 

@@ -55,6 +55,7 @@ namespace UnityEngine
     /// <summary>A rotation kept as its Euler angles (the scripts only build and assign them).</summary>
     public struct Quaternion
     {
+        /// <summary>Stand-in only as a public member: lets a test read a rotation.</summary>
         public Vector3 eulerAngles;
 
         public static Quaternion identity { get { return new Quaternion(); } }

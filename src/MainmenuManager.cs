@@ -133,7 +133,7 @@ public class MainmenuManager : MonoBehaviour
     }
     void MoreGames()
     {
-        Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio+-+Kids+Learning+Apps");
+        Application.OpenURL(MyConstants.MORE_GAMES_URL);
 
     }
 

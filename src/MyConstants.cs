@@ -25,5 +25,6 @@ public static class MyConstants
 	/// <summary>Seconds the nurse's intro plays before a mini-game starts.</summary>
 	public const float NURSE_ANIM_TIME = 3f;
 
+	public const string MORE_GAMES_URL = "https://play.google.com/store/apps/developer?id=Example+Studio+-+Kids+Learning+Apps";
 	public const string RATE_APP_URL = "https://play.google.com/store/apps/details?id=com.example.doctor";
 }

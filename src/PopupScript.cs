@@ -34,6 +34,7 @@ public class PopupScript : MonoBehaviour
 		// the unlock still persists.
 		StaticVariables.LevelUnlockedPreviously [StaticVariables.LevelSelect - 1] = 1;
 		PlayerPrefsX.SetIntArray ("LevelUnlockedPrev", StaticVariables.LevelUnlockedPreviously);
+		MyUtils.SetBool ("GAMEPLAY_" + StaticVariables.LevelSelect, true);
 
 
 	}

@@ -118,6 +118,18 @@ public class SettingButtonsScript2 : MonoBehaviour {
 
     public void MusicBtnClick()
     {
+        if (PlayerPrefs.GetInt("Music") == 0)
+        {
+            GameObject.Find("BackgroundMusic").GetComponent<AudioSource>().Pause();
+            imgMusicBtn.sprite = musicOffSprite;
+            PlayerPrefs.SetInt("Music", 1);
+        }
+        else
+        {
+            GameObject.Find("BackgroundMusic").GetComponent<AudioSource>().Play();
+            imgMusicBtn.sprite = musicOnSprite;
+            PlayerPrefs.SetInt("Music", 0);
+        }
     }
 
    

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using ChartboostSDK;
 
 public class SplashScript : MonoBehaviour {
     public GameObject FadeObject;
@@ -278,6 +279,7 @@ public class SplashScript : MonoBehaviour {
     IEnumerator MoreClickedDelay()
     {
         yield return new WaitForSeconds(.3f); 
+        Application.OpenURL(MyConstants.MORE_GAMES_URL);
     }
 
     public void RateUsClicked()
@@ -288,15 +290,25 @@ public class SplashScript : MonoBehaviour {
     IEnumerator RateClickedDelay()
     {
         yield return new WaitForSeconds(.3f);
+        Application.OpenURL(MyConstants.RATE_APP_URL);
     }
 
     void callAds()
     {
-        // Repeats every second from 0.1s after Start for as long as this object lives.
+        // Repeats every second from 0.1s after Start until an interstitial has been shown.
         InvokeRepeating("callChartAds", .1f, 1);
     }
 
     void callChartAds()
     {
+        if (Chartboost.hasInterstitial(CBLocation.Default))
+        {
+            Chartboost.showInterstitial(CBLocation.Default);
+            CancelInvoke("callChartAds");
+        }
+        else
+        {
+            Chartboost.cacheInterstitial(CBLocation.Default);
+        }
     }
 }

@@ -183,5 +183,7 @@ public class TouchUI : MonoBehaviour
 
 	public void rateButton()
 	{
+		MSState.audioClipSound (0,0);
+		Application.OpenURL(MyConstants.RATE_APP_URL);
 	}				
 }

@@ -96,20 +96,42 @@ public class MenuScreensTests : Scene
     }
 
     [Fact]
-    public void UnlockingSpendsThePriceRecordsTheLevelAndReturnsToSelection()
+    public void UnlockingSpendsThePriceRecordsTheLevelAndReturnsToSelectionWhereItLoads()
     {
-        PlayerPrefs.SetInt("TotalCoins", 1500);
-        StaticVariables.LevelSelect = 4;
-        SoundEffects();
-        Make("GameObject", typeof(SelectionScript));
+        PlayerPrefs.SetInt("TotalCoins", 2500);
+        StaticVariables.LevelSelect = 6;
+        Assert.Equal(Grey, Selection().level6Btn.color.r);
         var unlock = Make("unlockButton", typeof(Button));
         Make("Popups").AddComponent<PopupScript>().CheckHeartsUnlockButtonClicked(unlock);
         Assert.False(unlock.GetComponent<Button>().interactable);
         Assert.Equal(500, PlayerPrefs.GetInt("TotalCoins"));
-        Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, StaticVariables.LevelUnlockedPreviously);
-        Assert.Equal(1, PlayerPrefs.GetInt("LevelUnlockedPrev_3"));
+        Assert.Equal(new[] { 0, 0, 0, 0, 0, 1 }, StaticVariables.LevelUnlockedPreviously);
+        Assert.Equal(1, PlayerPrefs.GetInt("LevelUnlockedPrev_5"));
         Run(0.02f);
         Assert.Equal("SelectionScreenNew", Application.loadedLevelName);
+
+        SelectionScript selection = Selection();
+        Assert.Equal(1f, selection.level6Btn.color.r);
+        selection.SelectLevel("StoryScreen");
+        selection.CanLoad(MyConstants.GAMEPLAY_6);
+        Run(1.1f);
+        Assert.Equal("StoryScreen", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void WithTooFewCoinsTheUnlockButtonStaysDisabledAndNothingIsUnlocked()
+    {
+        PlayerPrefs.SetInt("TotalCoins", 1999);
+        StaticVariables.LevelSelect = 6;
+        Make("TransBg", typeof(Image));
+        var unlock = Make("unlockButton", typeof(Image), typeof(Button));
+        var popups = Make("Popups").AddComponent<PopupScript>();
+        popups.StartCoroutine("CheckHeartsPopup", Make("CheckHeartPopup"));
+        Run(0.9f);
+        Assert.False(unlock.GetComponent<Button>().interactable);
+        Assert.Equal("unlock_button_disable", unlock.GetComponent<Image>().sprite.name);
+        Assert.Equal(1999, PlayerPrefs.GetInt("TotalCoins"));
+        Assert.False(MyUtils.GetBool(MyConstants.GAMEPLAY_6));
     }
 
     [Fact]
@@ -206,6 +228,23 @@ public class MenuScreensTests : Scene
         Assert.Equal(0, PlayerPrefs.GetInt("Music"));
         Assert.Equal("Sound", icon.sprite.name);
         Assert.True(music.isPlaying);
+
+        // The second variant loads its sprites from the paths set in the editor.
+        var settings2 = Make("Settings2").AddComponent<SettingButtonsScript2>();
+        settings2.musicOnLocation = "SettingButton/Sound";
+        settings2.musicOffLocation = "SettingButton/Mute";
+        settings2.musicBtn = Make("MusicButton2", typeof(Image));
+        Image icon2 = settings2.musicBtn.GetComponent<Image>();
+        Run(0.02f);
+        settings2.MusicBtnClick();
+        Assert.Equal(1, PlayerPrefs.GetInt("Music"));
+        Assert.Equal("Mute", icon2.sprite.name);
+        Assert.False(music.isPlaying);
+
+        settings2.MusicBtnClick();
+        Assert.Equal(0, PlayerPrefs.GetInt("Music"));
+        Assert.Equal("Sound", icon2.sprite.name);
+        Assert.True(music.isPlaying);
     }
 
     [Fact]
@@ -255,6 +294,11 @@ public class MenuScreensTests : Scene
         gear.SendMessage("OnMouseDown");
         Run(0.3f);
         Assert.Equal(0f, home.localPosition.y, 3);
+
+        touch.rateBtn.AddComponent<TouchUI>();
+        Run(0.02f);
+        touch.rateBtn.SendMessage("OnMouseDown");
+        Assert.Equal(MyConstants.RATE_APP_URL, Assert.Single(Application.OpenedURLs));
     }
 
     [Fact]

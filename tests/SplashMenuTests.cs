@@ -101,7 +101,7 @@ public class SplashTests : Scene
     }
 
     [Fact]
-    public void MoreAndRatePlayTheTapSound()
+    public void MoreAndRatePlayTheTapSoundAndOpenTheirUrlsAfterTheDelay()
     {
         SoundEffectPlay effects = SoundEffects();
         SplashScript splash = Splash();
@@ -111,6 +111,25 @@ public class SplashTests : Scene
         splash.RateUsClicked();
         Run(0.1f);
         Assert.Equal(new[] { effects.buttonTap, effects.buttonTap }, effects.GetComponent<AudioSource>().playedOneShots);
+        Assert.Empty(Application.OpenedURLs);
+        Run(0.15f);
+        Assert.Equal(MyConstants.MORE_GAMES_URL, Assert.Single(Application.OpenedURLs));
+        Run(0.1f);
+        Assert.Equal(new[] { MyConstants.MORE_GAMES_URL, MyConstants.RATE_APP_URL }, Application.OpenedURLs);
+    }
+
+    [Fact]
+    public void ChartboostPollCachesUntilAnInterstitialIsReadyThenShowsIt()
+    {
+        SoundEffects();
+        Splash();
+        Run(1.2f);
+        Assert.Equal(2, Chartboost.cacheRequests);
+        Assert.Equal(0, Chartboost.shownCount);
+        Chartboost.interstitialReady = true;
+        Run(1f);
+        Assert.Equal(1, Chartboost.shownCount);
+        Assert.Equal(2, Chartboost.cacheRequests);
     }
 }
 

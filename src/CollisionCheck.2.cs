@@ -267,8 +267,7 @@ public partial class CollisionCheck : MonoBehaviour
 
                     GameObject.Find("InjectionTray").tag = "NotMove";
                     collisionObject.transform.parent.localPosition = new Vector3(10, 200, 0);
-                    // This tween passes "duration", while the MoveTo next to it passes "time".
-                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 218, "duration", 0.5f));
+                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 218, "time", 0.5f));
                     // The parent is first snapped to a fixed local spot and then tweened to the
                     // injection point. The rotation and the move run together for about 0.5 s.
                     iTween.MoveTo(collisionObject.transform.parent.gameObject, iTween.Hash("position", new Vector3(-133, 296, 0f), "time", 0.5f, "islocal", true));
@@ -282,7 +281,7 @@ public partial class CollisionCheck : MonoBehaviour
 
                     GameObject.Find("InjectionTray").tag = "NotMove";
                     collisionObject.transform.parent.localPosition = new Vector3(-10, -60, 0);
-                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "duration", 0.5f));
+                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "time", 0.5f));
                     iTween.MoveTo(collisionObject.transform.parent.gameObject, iTween.Hash("position", new Vector3(200, 124, 0f), "time", 0.5f, "islocal", true));
                     StaticVariables.isInjectionHandle = true;
 
@@ -563,7 +562,7 @@ public partial class CollisionCheck : MonoBehaviour
 
                     GameObject.Find("InjectionTray").tag = "NotMove";
                     collisionObject.transform.parent.localPosition = new Vector3(80, 325, 0);
-                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "duration", 0.5f));
+                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "time", 0.5f));
                     iTween.MoveTo(collisionObject.transform.parent.gameObject, iTween.Hash("position", new Vector3(50, 292, 0f), "time", 0.5f, "islocal", true));
                     StaticVariables.isInjectionHandle = true;
 
@@ -1184,7 +1183,7 @@ public partial class CollisionCheck : MonoBehaviour
 
                     GameObject.Find("InjectionTray").tag = "NotMove";
                     collisionObject.transform.parent.localPosition = new Vector3(80, 100, 0);
-                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "duration", 0.5f));
+                    iTween.RotateTo(collisionObject.transform.parent.gameObject, iTween.Hash("z", 120, "time", 0.5f));
                     iTween.MoveTo(collisionObject.transform.parent.gameObject, iTween.Hash("position", new Vector3(175, 324, 0f), "time", 0.5f, "islocal", true));
                     StaticVariables.isInjectionHandle = true;
 

@@ -217,6 +217,8 @@ public class CollisionDetection : MonoBehaviour
 					GameObject.Find ("CircleHint").transform.localPosition = new Vector2 (186f, 29f);
 					GameObject.Find ("trayStaple").tag = "NotMove";
 				}
+				GameObject.Find ("CircleHint").GetComponent<Image> ().enabled = true;
+				GameObject.Find ("CircleHint").GetComponent<TweenRotation> ().enabled = true;
 
 				collisionObject.tag = "NotMove";
 				Destroy (gameObject.GetComponent<BoxCollider2D> ());

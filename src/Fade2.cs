@@ -60,8 +60,8 @@ public class Fade2 : MonoBehaviour {
 
     public void SpriteFade(float time, float alpha)
     {
-        time = this.time;
-        alpha = this.alpha;
+        this.time = time;
+        this.alpha = alpha;
 
         InvokeRepeating("FadeSpriteStart", time, 0.05f);
     }

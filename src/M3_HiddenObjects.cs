@@ -47,10 +47,10 @@ public class M3_HiddenObjects : MonoBehaviour {
 	IEnumerator TargetHitE()
 	{
 		// Runs synchronously up to the first yield, so repeat taps are blocked at once. A
-		// DisAppearAnimationE that is already running then skips its Destroy, leaving this
-		// coroutine to remove the object.
+		// DisAppearAnimationE that is already running is stopped, leaving this coroutine to
+		// remove the object.
 		canDisappear = false;
-		StopCoroutine (DisAppearAnimationE ());
+		StopCoroutine ("DisAppearAnimationE");
 		iTween.Stop (gameObject, "move");
 		// Snaps back to the resting spot before pulsing. Two 1.3x pulses follow, and the object is
 		// destroyed 0.55 s after the tap (0.05+0.1+0.1+0.1+0.2).
@@ -87,7 +87,7 @@ public class M3_HiddenObjects : MonoBehaviour {
 			yield return new WaitForSeconds (1.3f);
 		else if(ran == 4)
 			yield return new WaitForSeconds (0.2f);
-		StartCoroutine (DisAppearAnimationE ());
+		StartCoroutine ("DisAppearAnimationE");
 	}
 
 	/// <summary>

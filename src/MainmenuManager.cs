@@ -23,7 +23,7 @@ public class MainmenuManager : MonoBehaviour
         FlurryAnalyticsCheck.StartFlurry("Halloween ER Emer-" + Application.loadedLevelName);
 
 
-        StartCoroutine(PopAnimE());
+        StartCoroutine("PopAnimE");
 
         _fade = FindObjectOfType<Fade>();
         callAds();
@@ -66,9 +66,9 @@ public class MainmenuManager : MonoBehaviour
     public void PlayButtonMethod()
     {
         btnGO = playBtnGO;
-        // Ends the pulse loop at its next check.
+        // Ends the pulse loop and stops the pulse that is running.
         isAnim = false;
-        StopCoroutine(PopAnimE());
+        StopCoroutine("PopAnimE");
         // The pulse can leave the button at 1.3 scale, so the click animation starts from 1.
         playBtnGO.transform.localScale = Vector3.one;
         StartCoroutine(ButtonClickAnimE());

@@ -108,9 +108,8 @@ public class SettingButtonsScript : MonoBehaviour {
             rateTween.to = new Vector2(rateBtn.transform.parent.localPosition.x + 83f, rateBtn.transform.parent.localPosition.y + 3f);
             rateTween.duration = 0.2f;
             rateTween.enabled = true;
-            // Cleanup while opening waits for the rate tween to finish, since every tween lasts
-            // 0.2 s or 0.21 s.
-            rateTween.AddOnFinished(settigAnimFinish);
+            // Cleanup while opening waits for the 0.21 s rotation, the longest of the tweens.
+            settingRot.AddOnFinished(settigAnimFinish);
         }
         else
         {

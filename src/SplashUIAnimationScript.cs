@@ -115,8 +115,7 @@ public class SplashUIAnimationScript : MonoBehaviour
 		tween1.to = new Vector3 (image.transform.localPosition.x, -468f, 0f);
 		tween1.enabled = true;
 		tween1.duration = 0.08f;
-		// Only 0.01s passes before this 0.08s tween is destroyed.
-		yield return new WaitForSeconds (0.01f);
+		yield return new WaitForSeconds (0.08f);
 		Destroy (tween1);
 	}
 	IEnumerator MoreButtonAnimation (GameObject image)
@@ -135,7 +134,7 @@ public class SplashUIAnimationScript : MonoBehaviour
 		tween.to = new Vector3 (image.transform.localPosition.x, -468f, 0f);
 		tween.enabled = true;
 		tween.duration = 0.08f;
-		yield return new WaitForSeconds (0.01f);
+		yield return new WaitForSeconds (0.08f);
 		Destroy (tween);
 		// The play button pulse begins only after the more button lands, and its TweenScale is
 		// removed after one second.

@@ -9,11 +9,12 @@ public class ToolMove : MonoBehaviour
 	public ParticleSystem par;
 	public Sprite CombSpr;
 	public Sprite CombTray;
+	Vector3 trayPosition;
 
 	// Use this for initialization
 	void Start ()
 	{
-
+		trayPosition = transform.localPosition;
 	}
 	
 	void OnMouseDown ()
@@ -67,6 +68,9 @@ public class ToolMove : MonoBehaviour
 		} else if (transform.gameObject.tag != "NotMove" && transform.gameObject.name == "MaskBrushMove2") {
 			GameObject.Find ("SparkParticles").GetComponent<ParticleSystem> ().Play ();
 			iTween.MoveTo (transform.gameObject, iTween.Hash ("position", new Vector3 (0f, -3.1f, 0f), "time", 0.25, "islocal", true));
+		} else if (transform.gameObject.tag != "NotMove" && transform.gameObject.name == "CombMove") {
+			transform.GetComponent<SpriteRenderer> ().sprite = CombTray;
+			iTween.MoveTo (transform.gameObject, iTween.Hash ("position", trayPosition, "time", 0.25, "islocal", true));
 		} else if (transform.gameObject.tag != "NotMove" && transform.gameObject.name == "LipStickMove") {
 			iTween.MoveTo (transform.gameObject, iTween.Hash ("position", new Vector3 (-2.15f, -3.1f, 0f), "time", 0.25, "islocal", true));
 		} else if (transform.gameObject.tag != "NotMove" && transform.gameObject.name == "BlushOnMove") {

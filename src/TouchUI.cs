@@ -97,9 +97,9 @@ public class TouchUI : MonoBehaviour
                 rateTween.to = new Vector2 (rateBtn.transform.parent.localPosition.x + 0.77f, rateBtn.transform.parent.localPosition.y + 0.04f);
                 rateTween.duration = 0.2f;
                 rateTween.enabled = true;
-                // The callback is hooked only to the rate tween, on the assumption that all three
-                // 0.2 s position tweens finish together.
-                rateTween.AddOnFinished (settigAnimFinish);
+                // The callback is hooked to the 0.21 s rotation, which outlasts the 0.2 s position
+                // tweens.
+                settingRot.AddOnFinished (settigAnimFinish);
             } else {
                 settingClick2 = true;
 

@@ -318,7 +318,7 @@ public class TouchingTools : MonoBehaviour
 			{
 				iTween.MoveTo (imageToMove,iTween.Hash("position",new Vector3(3,148,0),"time",0.25,"islocal",true));
 			} 
-			else if (image.name == "traySteple" && image.tag != "NotMove") 
+			else if ((image.name == "traySteple" || image.name == "trayStaple") && image.tag != "NotMove") 
 			{
 				iTween.MoveTo (imageToMove,iTween.Hash("position",new Vector3(-1,49,0),"time",0.25,"islocal",true));
 			} 

@@ -64,6 +64,28 @@ public abstract class BrainEyeScene : Scene
 public class BrainLevelTests : BrainEyeScene
 {
     [Fact]
+    public void CombLetGoReturnsToItsTraySpotWithItsTraySprite()
+    {
+        Make("Main Camera", typeof(Camera)).tag = "MainCamera";
+        Make("SparkParticles", typeof(ParticleSystem));
+        GameObject comb = Make("CombMove", typeof(SpriteRenderer), typeof(ToolMove));
+        comb.transform.localPosition = new Vector3(-1.5f, -3f, 0);
+        var move = comb.GetComponent<ToolMove>();
+        move.CombSpr = new Sprite();
+        move.CombTray = new Sprite();
+        Run(0.1f);
+
+        comb.SendMessage("OnMouseDown");
+        Assert.Same(move.CombSpr, comb.GetComponent<SpriteRenderer>().sprite);
+        Input.mousePosition = new Vector3(700, 500, 0);
+        comb.SendMessage("OnMouseDrag");
+        comb.SendMessage("OnMouseUp");
+        Run(0.3f);
+        Assert.Same(move.CombTray, comb.GetComponent<SpriteRenderer>().sprite);
+        Assert.Equal(new Vector3(-1.5f, -3f, 0), comb.transform.localPosition);
+    }
+
+    [Fact]
     public void TrimmerCountsNineHeadSpotsThenTheSecondTrimmerComesIn()
     {
         GameObject trimmer = Make("TrimmerMove", typeof(SpriteRenderer), typeof(ToolMove));

@@ -57,7 +57,7 @@ public class SplashTests : Scene
         var ui = Make("ambulance", typeof(SplashUIAnimationScript)).GetComponent<SplashUIAnimationScript>();
         ui.playButton = Prop("playButton", typeof(TweenScale));
         ui.rateButton = Prop("rate");
-        ui.rateButton.transform.localPosition = new Vector3(300, -768, 0);
+        ui.rateButton.transform.localPosition = new Vector3(300, -600, 0);
         ui.moreButton = Prop("more");
         ui.nurse = Prop("nurse", typeof(Image), typeof(TweenPosition), typeof(TweenScale), typeof(Animator));
         ui.nurse.GetComponent<Image>().enabled = false;
@@ -87,6 +87,7 @@ public class SplashTests : Scene
         Assert.Equal(1f, lights.topLight.GetComponent<Image>().color.a + lights.sideLight.GetComponent<Image>().color.a, 3);
         Assert.Equal(-15f, ui.transform.localPosition.x, 2);
         Assert.Equal(-468f, ui.rateButton.transform.localPosition.y, 2);
+        Assert.Equal(-468f, ui.moreButton.transform.localPosition.y, 2);
         Assert.True(ui.nurse.GetComponent<Image>().enabled && ui.nurse.GetComponent<Animator>().enabled);
         Assert.Equal(4, effects.GetComponent<AudioSource>().playedOneShots.FindAll(c => c == effects.swoop).Count);
 
@@ -98,6 +99,18 @@ public class SplashTests : Scene
         Assert.Equal("", Application.loadedLevelName);
         Run(0.2f);
         Assert.Equal("SelectionScreenNew", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void SpriteFadeWaitsItsDelayThenFadesFromTheGivenAlpha()
+    {
+        var fade2 = Make("fade2", typeof(SpriteRenderer), typeof(Fade2)).GetComponent<Fade2>();
+        Run(0.1f);
+        fade2.SpriteFade(0.5f, 1f);
+        Run(0.45f);
+        Assert.Equal(1f, fade2.GetComponent<SpriteRenderer>().color.a);
+        Run(0.3f);
+        Assert.InRange(fade2.GetComponent<SpriteRenderer>().color.a, 0.1f, 0.9f);
     }
 
     [Fact]

@@ -325,7 +325,7 @@ public partial class CollisionCheck : MonoBehaviour
                     // The staple is placed at a fixed offset from the hit Sew target's local
                     // position. For example, a target at (10, 20) puts the staple at (131, 149).
                     // The cast drops z to match anchoredPosition.
-                    collisionObject.GetComponent<RectTransform>().anchoredPosition = (Vector2)(this.gameObject.transform.localPosition + new Vector3(121, 129, 0f));
+                    collisionObject.GetComponent<RectTransform>().anchoredPosition = this.gameObject.transform.localPosition + new Vector3(121, 129, 0f);
                     MSState.audioClipSound(16);
                     StartCoroutine("StepleHintInvisible", this.gameObject);
                     // The staple path only increments the count and leaves finishing to
@@ -598,7 +598,7 @@ public partial class CollisionCheck : MonoBehaviour
                     collisionObject.GetComponent<BoxCollider2D>().enabled = false;
                     iTween.RotateTo(collisionObject.gameObject, iTween.Hash("z", 0, "easetype",
                                iTween.EaseType.easeInOutSine, "time", 0.5f));
-                    collisionObject.GetComponent<RectTransform>().anchoredPosition = (Vector2)(this.gameObject.transform.localPosition + new Vector3(121, 129, 0f));
+                    collisionObject.GetComponent<RectTransform>().anchoredPosition = this.gameObject.transform.localPosition + new Vector3(121, 129, 0f);
                     StartCoroutine("StepleHintInvisible", this.gameObject);
                     MSState.audioClipSound(16);
                     StaticVariables.StichesCount++;
@@ -1440,7 +1440,7 @@ public partial class CollisionCheck : MonoBehaviour
                                iTween.EaseType.easeInOutSine, "time", 0.5f));
                     // On level 5 the staple is placed at an offset of (121, -106) from the target
                     // and tilted to -40°. For example, a target at (10, 20) gives (131, -86).
-                    collisionObject.GetComponent<RectTransform>().anchoredPosition = (Vector2)(this.gameObject.transform.localPosition + new Vector3(121, -106, 0f));
+                    collisionObject.GetComponent<RectTransform>().anchoredPosition = this.gameObject.transform.localPosition + new Vector3(121, -106, 0f);
                     StartCoroutine("StepleHintInvisible", this.gameObject);
                     MSState.audioClipSound(16);
                     GameObject.Find("StepleTray").tag = "NotMove";

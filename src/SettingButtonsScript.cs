@@ -86,24 +86,24 @@ public class SettingButtonsScript : MonoBehaviour {
             settingClick = false;
             // Each click adds fresh tween components, and settigAnimFinish destroys them; this
             // only works while that cleanup runs before the next click.
-            settingRot = settingBtn.AddComponent<TweenRotation>() as TweenRotation;
+            settingRot = settingBtn.AddComponent<TweenRotation>();
             settingRot.from = new Vector3(0, 0, 0);
             settingRot.to = new Vector3(0, 0, 359);
             settingRot.duration = 0.21f;
             settingRot.enabled = true;
-            homeTween=homeBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            homeTween=homeBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             homeTween.from = homeBtn.transform.parent.localPosition;
             // Opening offsets are relative to each button's parent position now, so they assume
             // the buttons start collapsed at the gear.
             homeTween.to = new Vector2(homeBtn.transform.parent.localPosition.x - 2f, homeBtn.transform.parent.localPosition.y - 87f);
             homeTween.duration = 0.2f;
             homeTween.enabled = true;
-            musicTween=musicBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            musicTween=musicBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             musicTween.from = musicBtn.transform.parent.localPosition;
             musicTween.to = new Vector2(musicBtn.transform.parent.localPosition.x + 62f, musicBtn.transform.parent.localPosition.y - 63f);
             musicTween.duration = 0.2f;
             musicTween.enabled = true;
-            rateTween=rateBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            rateTween=rateBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             rateTween.from = rateBtn.transform.parent.localPosition;
             rateTween.to = new Vector2(rateBtn.transform.parent.localPosition.x + 83f, rateBtn.transform.parent.localPosition.y + 3f);
             rateTween.duration = 0.2f;
@@ -114,22 +114,22 @@ public class SettingButtonsScript : MonoBehaviour {
         else
         {
             settingClick = true;
-            settingRot = settingBtn.AddComponent<TweenRotation>() as TweenRotation;
+            settingRot = settingBtn.AddComponent<TweenRotation>();
             settingRot.from = new Vector3(0, 0, 359);
             settingRot.to = new Vector3(0, 0, 0);
             settingRot.duration = 0.21f;
             settingRot.enabled = true;
-            homeTween=homeBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            homeTween=homeBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             homeTween.from = homeBtn.transform.parent.localPosition;
             homeTween.to = new Vector2(-6, settingBtn.transform.parent.localPosition.y);
             homeTween.duration = 0.2f;
             homeTween.enabled = true;
-            musicTween=musicBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            musicTween=musicBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             musicTween.from = musicBtn.transform.parent.localPosition;
             musicTween.to = settingBtn.transform.parent.localPosition;
             musicTween.duration = 0.2f;
             musicTween.enabled = true;
-            rateTween=rateBtn.transform.parent.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            rateTween=rateBtn.transform.parent.gameObject.AddComponent<TweenPosition>();
             rateTween.from = rateBtn.transform.parent.localPosition;
             rateTween.to = settingBtn.transform.parent.localPosition;
             rateTween.duration = 0.2f;

@@ -11,7 +11,7 @@ public class MiniGame2Manager : MonoBehaviour {
     int second;
     int timeLeft = 120;
     public Text timeLeftTxt;
-    int charac;
+    int selectedLevel;
     int selectedCharacter;
     public GameObject youWon;
     public GameObject gameOver;
@@ -24,7 +24,7 @@ public class MiniGame2Manager : MonoBehaviour {
     void Start()
     {
         FlurryAnalyticsCheck.StartFlurry("Halloween ER Emer-" + Application.loadedLevelName);
-        charac = MyUtils.GetInt(MyConstants.SELECTED_LEVEL);
+        selectedLevel = MyUtils.GetInt(MyConstants.SELECTED_LEVEL);
         selectedCharacter = MyUtils.GetInt(MyConstants.SELECTED_CHARACTER);
         Invoke("StartGame", MyConstants.NURSE_ANIM_TIME);
     }

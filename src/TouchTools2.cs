@@ -54,7 +54,7 @@ public class TouchTools2 : MonoBehaviour
 		}
 
 		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay>();
-		StartCoroutine ("TempRoutine");
+		StartCoroutine ("UnlockFirstTool");
 
 	}
 
@@ -1560,7 +1560,7 @@ public class TouchTools2 : MonoBehaviour
 	/// Unlocks and highlights the first tool 2 s after the scene starts. The hand hint is optional
 	/// and shows only if it exists in the scene.
 	/// </summary>
-	IEnumerator TempRoutine()
+	IEnumerator UnlockFirstTool()
 	{
 		yield return new WaitForSeconds (2f);
 		Tool1.tag = "Untagged";
